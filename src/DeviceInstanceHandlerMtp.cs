@@ -986,6 +986,14 @@ namespace ZalveNia
         public extern static int CopyFileFromDevice([MarshalAs(UnmanagedType.LPTStr)] string DeviceID, [MarshalAs(UnmanagedType.LPTStr)] string ObjectID, 
             [MarshalAs(UnmanagedType.LPTStr)] string TargetFilePath);
 
+        /// <summary>
+        /// Describes the storage area at Index, counting the storage areas of all attached players;
+        /// returns 0, or -1 past the last one.
+        /// </summary>
+        [DllImport("MtpSupport.dll", CharSet = CharSet.Auto, SetLastError = true)]
+        public extern static int GetDeviceStorageInfo(int Index, StringBuilder DeviceID, StringBuilder SerialNumber, StringBuilder DeviceDescription,
+            StringBuilder TopLevelFolderName, out int DeviceObjectNumber, out int InternalMemoryObjectNumber);
+
         [DllImport("MtpSupport.dll", CharSet = CharSet.Auto, SetLastError = true)]
         public extern static int DeleteFromDevice([MarshalAs(UnmanagedType.LPTStr)] string DeviceID, [MarshalAs(UnmanagedType.LPTStr)] string ObjectID);
 

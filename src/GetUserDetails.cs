@@ -17,7 +17,7 @@ namespace ZalveNia
             // The lookup keys are the designer label texts, so this must run before Load appends
             // the colons; the language comes from Globals.MyMain and the strings from
             // Globals.theMain, so both must be set first.
-            if (Globals.MyMain.UI_Lang == UI_Language.Hebrew)
+            if (Globals.MyMain.UI_Lang == UI_Languages.Hebrew)
             {
                 this.RightToLeft = RightToLeft.Yes;
                 this.RightToLeftLayout = true;
