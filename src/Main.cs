@@ -49,7 +49,7 @@ namespace ZalveNia
                     Globals.Language = Argument.Substring(5).ToUpper();
             }
             UI_Lang = (Globals.Language == "HEBREW" || Globals.Language == "YIDDISH") ? UI_Languages.Hebrew : UI_Languages.English;
-            LoadTranslation(Path.Combine(Path.GetDirectoryName(typeof(Main).Assembly.Location), "HebrewTranslation.txt"));
+            LoadTranslation(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HebrewTranslation.txt"));
 
             InitializeComponent();
             AddListItemDel = new AddListItemDelegate(AddListItem);
