@@ -41,8 +41,8 @@ namespace ZalveNia
         public string DeviceType;
         public long TotalSpace;
         public int NumberOfParallelItems;
-        public bool DeviceSupportsFavorites;
-        public bool DeviceSupportsDeleting;
+        public bool DeviceSupportsFavorites = true;
+        public bool DeviceSupportsDeleting = true;
         public string WelririoFolderPath;
         /// <summary>
         /// Keyed by the 15-character time stamp that starts each lesson's file name.

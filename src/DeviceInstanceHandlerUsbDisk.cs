@@ -18,8 +18,6 @@ namespace ZalveNia
             DeviceDescription = description;
             DeviceType = "UsbDisk";
             NumberOfParallelItems = 1;
-            DeviceSupportsFavorites = false;
-            DeviceSupportsDeleting = true;
             TotalSpace = new DriveInfo(DriveLetter).TotalSize;
         }
 

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ZalveNia.Tests
+{
+    public class MtpTests : IDisposable
+    {
+        private readonly string Players = Temp.NewFolder();
+        private readonly string Internal;
+
+        public MtpTests()
+        {
+            DeviceManager.Devices.Clear();
+            Environment.SetEnvironmentVariable("ZALVENIA_MTP_PLAYERS", Players);
+            Internal = Directory.CreateDirectory(Path.Combine(Players, "PL1", "Internal Memory", "Music")).Parent.FullName;
+            Directory.CreateDirectory(Path.Combine(Players, "PL1", "External uSD Card"));
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("ZALVENIA_MTP_PLAYERS", null);
+            DeviceManager.Devices.Clear();
+        }
+
+        private static string[] DeviceLabels(Main MainWindow)
+        {
+            return Ui.Run(() =>
+            {
+                ListBox Devices = Ui.Get<ListBox>(MainWindow, "c_Devices");
+                return Devices.Items.Cast<object>().Select(Devices.GetItemText).ToArray();
+            });
+        }
+
+        private static void ChooseInternalMemory(Main MainWindow)
+        {
+            int Index = Array.FindIndex(DeviceLabels(MainWindow), l => l.Contains("Internal Memory"));
+            Ui.Run(() => Ui.Get<ListBox>(MainWindow, "c_Devices").SelectedIndex = Index);
+        }
+
+        [Fact]
+        public void EachStorageAreaOfAPlayerIsADevice()
+        {
+            Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
+            string[] Labels = DeviceLabels(MainWindow);
+            Assert.Equal(new[] { "MTP Player\u200E External uSD Card", "MTP Player\u200E Internal Memory" }, Labels.Select(l => l.Split('\n')[0]));
+            Assert.All(Labels, l => Assert.Matches("\n[0-9,]+MB / [0-9,]+MB$", l));
+
+            Directory.Delete(Path.Combine(Players, "PL1"), true);
+            Ui.Run(() => MainWindow.LookForDevices());
+            Assert.Empty(DeviceLabels(MainWindow));
+            Ui.Close(MainWindow);
+        }
+
+        [Fact]
+        public void FinishedDownloadIsCopiedIntoTheLessonFolderInMusicOnce()
+        {
+            using (FileServer Server = new FileServer())
+            {
+                byte[] Lesson = Enumerable.Range(0, 200000).Select(i => (byte)i).ToArray();
+                string Link = "khlp:source=" + Server.Add("a.mp3", Lesson) + "&target=a.mp3&ravname=Rav&type=mp3";
+                Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH", Link);
+                ChooseInternalMemory(MainWindow);
+                Ui.ClickCartButton(MainWindow, 0, 4);
+                string Copy = Path.Combine(Internal, "Music", "Welririo", "Rav", UsbDiskTests.Stamp() + "_a.mp3");
+                Ui.WaitFor(() => File.Exists(Copy) && Ui.CartTexts(MainWindow, 2)[0] == "Finished");
+                Assert.Equal(Lesson, File.ReadAllBytes(Copy));
+                Assert.Equal("100%", Ui.CartTexts(MainWindow, 3)[0]);
+
+                File.SetLastWriteTime(Copy, new DateTime(2000, 1, 1));
+                Ui.ClickCartButton(MainWindow, 0, 5);
+                Ui.Run(() => MainWindow.HandleStartArgument(Link));
+                Ui.ClickCartButton(MainWindow, 0, 4);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[0] == "Finished");
+                Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTime(Copy));
+                Ui.Close(MainWindow);
+            }
+        }
+
+        [Fact]
+        public void DeviceFilesTreeShowsOldAndNewLessonFoldersAndDeletes()
+        {
+            Directory.CreateDirectory(Path.Combine(Internal, "BriteRia"));
+            File.WriteAllText(Path.Combine(Internal, "BriteRia", "old.mp3"), "o");
+            Directory.CreateDirectory(Path.Combine(Internal, "Music", "Welririo", "Rav"));
+            File.WriteAllText(Path.Combine(Internal, "Music", "Welririo", "Rav", "20240101-101010_new.mp3"), "n");
+            Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
+            ChooseInternalMemory(MainWindow);
+            TreeView Files = Ui.Get<TreeView>(MainWindow, "c_DeviceFiles");
+            Ui.Run(() =>
+            {
+                TreeNode Device = Files.Nodes[0];
+                Assert.Equal(new[] { "שיעורים ישנים (Music)", "שיעורים חדשים (Music)" }, Device.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("old", Device.Nodes[0].Nodes[0].Text);
+                TreeNode Rav = Device.Nodes[1].Nodes[0];
+                Assert.Equal("new", Rav.Nodes[0].Text);
+
+                Files.SelectedNode = Rav.Nodes[0];
+                Ui.Get<Button>(MainWindow, "c_DeleteDeviceFile").PerformClick();
+                Assert.Empty(Rav.Nodes);
+                Files.SelectedNode = Device.Nodes[0];
+                Ui.Get<Button>(MainWindow, "c_DeleteDeviceFile").PerformClick();
+            });
+            Assert.Empty(Directory.GetFiles(Path.Combine(Internal, "Music", "Welririo", "Rav")));
+            Assert.False(Directory.Exists(Path.Combine(Internal, "BriteRia")));
+            Ui.Close(MainWindow);
+        }
+    }
+}
