@@ -157,7 +157,7 @@ namespace ZalveNia
 
         public virtual int GetNumberOfFilesOnTargetFolder(FileDetails fd)
         {
-            string Folder = Path.GetDirectoryName(fd.FileTargetFullPath);
+            string Folder = WelririoFolderPath + "\\" + fd.FileTargetFolderName;
             return Directory.Exists(Folder) ? Directory.GetFiles(Folder).Length : 0;
         }
 

@@ -8,7 +8,7 @@ namespace ZalveNia
 {
     public static class Logger
     {
-        public static string LogFilePath = Path.Combine(Path.GetTempPath(), "ZalveNia.log");
+        private static string LogFilePath = Path.Combine(Path.GetTempPath(), "ZalveNia.log");
         private static object LogLock = new object();
 
         public static void WriteLogLine(string Where, Exception ex)

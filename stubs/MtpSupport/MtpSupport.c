@@ -125,22 +125,22 @@ int GetDeviceStorageInfo(int Index, char *DeviceID, char *SerialNumber, char *De
     return Result;
 }
 
-int64_t GetDeviceFreeSpace(const char *DeviceID, int ObjectNumber)
+static int StorageStatus(const char *DeviceID, int ObjectNumber, struct statvfs *Info)
 {
     char Path[4096];
+    return StoragePath(DeviceID, ObjectNumber, Path, sizeof Path) == 0 && statvfs(Path, Info) == 0;
+}
+
+int64_t GetDeviceFreeSpace(const char *DeviceID, int ObjectNumber)
+{
     struct statvfs Info;
-    if (StoragePath(DeviceID, ObjectNumber, Path, sizeof Path) != 0 || statvfs(Path, &Info) != 0)
-        return 0;
-    return (int64_t)Info.f_bavail * Info.f_frsize;
+    return StorageStatus(DeviceID, ObjectNumber, &Info) ? (int64_t)Info.f_bavail * Info.f_frsize : 0;
 }
 
 int64_t GetDeviceTotalSpace(const char *DeviceID, int ObjectNumber)
 {
-    char Path[4096];
     struct statvfs Info;
-    if (StoragePath(DeviceID, ObjectNumber, Path, sizeof Path) != 0 || statvfs(Path, &Info) != 0)
-        return 0;
-    return (int64_t)Info.f_blocks * Info.f_frsize;
+    return StorageStatus(DeviceID, ObjectNumber, &Info) ? (int64_t)Info.f_blocks * Info.f_frsize : 0;
 }
 
 /* Counts the folders below Folder that match SearchFor, keeping the first one's path. */

@@ -25,18 +25,9 @@ namespace ZalveNia.Tests
             DeviceManager.Devices.Clear();
         }
 
-        private static string[] DeviceLabels(Main MainWindow)
-        {
-            return Ui.Run(() =>
-            {
-                ListBox Devices = Ui.Get<ListBox>(MainWindow, "c_Devices");
-                return Devices.Items.Cast<object>().Select(Devices.GetItemText).ToArray();
-            });
-        }
-
         private static void ChooseInternalMemory(Main MainWindow)
         {
-            int Index = Array.FindIndex(DeviceLabels(MainWindow), l => l.Contains("Internal Memory"));
+            int Index = Array.FindIndex(Ui.DeviceLabels(MainWindow), l => l.Contains("Internal Memory"));
             Ui.Run(() => Ui.Get<ListBox>(MainWindow, "c_Devices").SelectedIndex = Index);
         }
 
@@ -44,13 +35,13 @@ namespace ZalveNia.Tests
         public void EachStorageAreaOfAPlayerIsADevice()
         {
             Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
-            string[] Labels = DeviceLabels(MainWindow);
+            string[] Labels = Ui.DeviceLabels(MainWindow);
             Assert.Equal(new[] { "MTP Player\u200E External uSD Card", "MTP Player\u200E Internal Memory" }, Labels.Select(l => l.Split('\n')[0]));
             Assert.All(Labels, l => Assert.Matches("\n[0-9,]+MB / [0-9,]+MB$", l));
 
             Directory.Delete(Path.Combine(Players, "PL1"), true);
             Ui.Run(() => MainWindow.LookForDevices());
-            Assert.Empty(DeviceLabels(MainWindow));
+            Assert.Empty(Ui.DeviceLabels(MainWindow));
             Ui.Close(MainWindow);
         }
 

@@ -117,6 +117,15 @@ namespace ZalveNia.Tests
             return Run(() => Get<DataGridView>(MainWindow, "c_Cart").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[Column].Value)).ToList());
         }
 
+        public static string[] DeviceLabels(Main MainWindow)
+        {
+            return Ui.Run(() =>
+            {
+                ListBox Devices = Ui.Get<ListBox>(MainWindow, "c_Devices");
+                return Devices.Items.Cast<object>().Select(Devices.GetItemText).ToArray();
+            });
+        }
+
         /// <summary>
         /// Clicks the Download (4) or Delete (5) button of a cart row.
         /// </summary>

@@ -28,15 +28,6 @@ namespace ZalveNia.Tests
             return Directory.CreateDirectory(Path.Combine(Disks, Serial)).FullName;
         }
 
-        private static string[] DeviceLabels(Main MainWindow)
-        {
-            return Ui.Run(() =>
-            {
-                ListBox Devices = Ui.Get<ListBox>(MainWindow, "c_Devices");
-                return Devices.Items.Cast<object>().Select(Devices.GetItemText).ToArray();
-            });
-        }
-
         private static void Choose(Main MainWindow, int Device)
         {
             Ui.Run(() => Ui.Get<ListBox>(MainWindow, "c_Devices").SelectedIndex = Device);
@@ -53,7 +44,7 @@ namespace ZalveNia.Tests
             string First = AddDisk("SN1");
             AddDisk("SN2");
             Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
-            string[] Labels = DeviceLabels(MainWindow);
+            string[] Labels = Ui.DeviceLabels(MainWindow);
             Assert.Equal(2, Labels.Length);
             Assert.StartsWith("USB Disk\u200E " + First + "\n", Labels[0]);
             Assert.EndsWith("MB", Labels[0]);
@@ -61,7 +52,7 @@ namespace ZalveNia.Tests
             Directory.Delete(First);
             AddDisk("SN3");
             Ui.Run(() => MainWindow.LookForDevices());
-            Labels = DeviceLabels(MainWindow);
+            Labels = Ui.DeviceLabels(MainWindow);
             Assert.Equal(new[] { "SN2", "SN3" }, Labels.Select(l => Path.GetFileName(l.Split('\n')[0])));
             Ui.Close(MainWindow);
         }
