@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -35,6 +36,10 @@ namespace ZalveNia
         /// Where the subscribed channels are kept between runs.
         /// </summary>
         public string RssChannelsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZalveNia"), "RssChannels.dat");
+        /// <summary>
+        /// Where the rows of the cart are kept between runs.
+        /// </summary>
+        public string CartFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "ZalveNia"), "Cart.dat");
 
         private string[] StartArguments;
         private DeviceInstanceHandler SelectedDevice;
@@ -124,6 +129,7 @@ namespace ZalveNia
         private void Main_Load(object sender, EventArgs e)
         {
             WelririoRssManager = RssManager.Load(RssChannelsFile);
+            LoadCart();
             foreach (string Argument in StartArguments)
                 HandleStartArgument(Argument);
             LookForDevices();
@@ -136,6 +142,7 @@ namespace ZalveNia
             if (rssManagerForm != null)
                 rssManagerForm.FinishUp();
             WelririoRssManager.Save(RssChannelsFile);
+            SaveCart();
         }
 
         /// <summary>
@@ -174,6 +181,32 @@ namespace ZalveNia
         }
 
         #region Cart
+
+        /// <summary>
+        /// Queues again the rows saved when the window last closed; no file means an empty cart.
+        /// </summary>
+        private void LoadCart()
+        {
+            if (!File.Exists(CartFile))
+                return;
+            using (FileStream Stream = File.OpenRead(CartFile))
+            {
+                foreach (FileDetails.FileDetailsSaveInfo fdi in (List<FileDetails.FileDetailsSaveInfo>)new BinaryFormatter().Deserialize(Stream))
+                    AddListItem(new FileDetails(fdi));
+            }
+        }
+
+        private void SaveCart()
+        {
+            List<FileDetails.FileDetailsSaveInfo> Items = new List<FileDetails.FileDetailsSaveInfo>();
+            foreach (DataGridViewRow Row in c_Cart.Rows)
+                Items.Add(new FileDetails.FileDetailsSaveInfo((FileDetails)Row.Tag));
+            Directory.CreateDirectory(Path.GetDirectoryName(CartFile));
+            using (FileStream Stream = File.Create(CartFile))
+            {
+                new BinaryFormatter().Serialize(Stream, Items);
+            }
+        }
 
         private FileDetails FindCartItem(string FileSource)
         {

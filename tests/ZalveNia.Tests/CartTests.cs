@@ -81,6 +81,34 @@ namespace ZalveNia.Tests
         }
 
         [Fact]
+        public void CartRowsAreKeptAcrossRuns()
+        {
+            using (FileServer Server = new FileServer())
+            {
+                string Data = Temp.NewFolder();
+                string Target = Temp.NewFolder();
+                string Rss = Path.Combine(Data, "RssChannels.dat");
+                string Cart = Path.Combine(Data, "Cart.dat");
+                Main MainWindow = Ui.StartMainWithFiles(Target, Rss, Cart, "lang=ENGLISH",
+                    Link(Server.Add("a.mp3", new byte[] { 1 }), "a.mp3", "Rav%20A"), Link(Server.Add("b.mp3", new byte[] { 2 }), "b.mp3", "Rav B"),
+                    Link(Server.Address + "gone.mp3", "gone.mp3", "Rav"));
+                Ui.ClickCartButton(MainWindow, 2, 5);
+                Ui.Close(MainWindow);
+
+                MainWindow = Ui.StartMainWithFiles(Target, Rss, Cart, "lang=ENGLISH");
+                Assert.Equal(new[] { "a.mp3", "b.mp3" }, Ui.CartTexts(MainWindow, 0));
+                Assert.Equal(new[] { "Rav A", "Rav B" }, Ui.CartTexts(MainWindow, 1));
+                Assert.Equal(new[] { "Queued", "Queued" }, Ui.CartTexts(MainWindow, 2));
+                Ui.ClickCartButton(MainWindow, 0, 4);
+                Ui.ClickCartButton(MainWindow, 1, 4);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2).All(s => s == "Finished"));
+                Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(Target, "Rav A", "a.mp3")));
+                Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(Target, "Rav B", "b.mp3")));
+                Ui.Close(MainWindow);
+            }
+        }
+
+        [Fact]
         public void LinkParametersAreRewrittenDecodedAndCleaned()
         {
             FileDetails Video = new FileDetails("source=khlp://www.lessons-alt.example/mp3/KHLUPLOAD/a b.MP4&amp;target=a.mp4&amp;ravname=R&amp;size=12&amp;type=mp4");

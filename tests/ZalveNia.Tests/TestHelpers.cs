@@ -87,11 +87,17 @@ namespace ZalveNia.Tests
 
         public static Main StartMainWithChannels(string TargetFolder, string RssChannelsFile, params string[] Args)
         {
+            return StartMainWithFiles(TargetFolder, RssChannelsFile, Path.Combine(Temp.NewFolder(), "Cart.dat"), Args);
+        }
+
+        public static Main StartMainWithFiles(string TargetFolder, string RssChannelsFile, string CartFile, params string[] Args)
+        {
             return Run(() =>
             {
                 Main MainWindow = Program.CreateMain(Args);
                 MainWindow.TargetFolder = TargetFolder;
                 MainWindow.RssChannelsFile = RssChannelsFile;
+                MainWindow.CartFile = CartFile;
                 MainWindow.Show();
                 return MainWindow;
             });
