@@ -278,14 +278,28 @@ static int CopyWithProgress(const char *From, const char *To, ProgressCallback P
     return Result;
 }
 
-/* The tags go with the file on a real player; the folder keeps the file as it is. */
+static const char *Text(const char *Value)
+{
+    return Value ? Value : "";
+}
+
+/* A real player keeps the tags with the file; here each copy appends a line with its new name and
+   tags to .tags, a hidden file of the target folder that the enumeration skips. */
 int CopyFileToDeviceWithTags(const char *DeviceID, const char *ParentFolder, const char *FileName, const char *NewName,
                              const char *Genre, const char *Artist, const char *Album, const char *Title,
                              unsigned int TrackNumber, ProgressCallback FormRoutine)
 {
-    char Target[4096];
+    char Target[4096], Folder[4096], Tags[4096];
     snprintf(Target, sizeof Target, "%s/%s", ParentFolder, NewName);
-    return CopyWithProgress(FileName, Target, FormRoutine);
+    if (CopyWithProgress(FileName, Target, FormRoutine) != 0)
+        return -1;
+    LocalPath(Folder, sizeof Folder, ParentFolder);
+    snprintf(Tags, sizeof Tags, "%s/.tags", Folder);
+    FILE *Out = fopen(Tags, "a");
+    if (Out == NULL)
+        return -1;
+    fprintf(Out, "%s\t%s\t%s\t%s\t%s\t%u\n", NewName, Text(Genre), Text(Artist), Text(Album), Text(Title), TrackNumber);
+    return fclose(Out) == 0 ? 0 : -1;
 }
 
 int CopyFileToDevice(const char *DeviceID, const char *ParentFolder, const char *FileName, const char *NewName)

@@ -26,7 +26,7 @@ namespace ZalveNia.Tests
         /// <summary>
         /// An mp3 of 128 kbit/s frames with an ID3v2 tag written by TagLib.
         /// </summary>
-        private static byte[] Mp3(int Frames, string Title)
+        internal static byte[] Mp3(int Frames, string Title, string Album = "Series", params string[] Genres)
         {
             string FilePath = Path.Combine(Temp.NewFolder(), "lesson.mp3");
             byte[] Frame = new byte[417];
@@ -38,8 +38,9 @@ namespace ZalveNia.Tests
             }
             TagLib.File Tagged = TagLib.File.Create(FilePath);
             Tagged.Tag.Performers = new[] { "Rav A" };
-            Tagged.Tag.Album = "Series";
+            Tagged.Tag.Album = Album;
             Tagged.Tag.Title = Title;
+            Tagged.Tag.Genres = Genres;
             Tagged.Save();
             return File.ReadAllBytes(FilePath);
         }

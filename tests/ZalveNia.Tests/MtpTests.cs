@@ -71,6 +71,30 @@ namespace ZalveNia.Tests
         }
 
         [Fact]
+        public void CopyHandsThePlayerTheLessonTags()
+        {
+            using (FileServer Server = new FileServer())
+            {
+                Server.Add("a.mp3", CdTests.Mp3(10, "Shiur", "Brachot", "שיעורים שהוקלטו,גמרא"));
+                Server.Add("b.mp3", new byte[] { 1, 2, 3 });
+                File.SetLastWriteTime(Path.Combine(Server.Folder, "b.mp3"), new DateTime(2024, 4, 1));
+                Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH",
+                    "khlp:source=" + Server.Address + "a.mp3&target=a.mp3&ravname=Rav&type=mp3", "khlp:source=" + Server.Address + "b.mp3&target=b.mp3&ravname=Rav&type=mp3");
+                ChooseInternalMemory(MainWindow);
+                Ui.ClickCartButton(MainWindow, 0, 4);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[0] == "Finished");
+                Ui.ClickCartButton(MainWindow, 1, 4);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[1] == "Finished");
+
+                string Folder = Path.Combine(Internal, "Music", "Welririo", "Rav");
+                Assert.Equal(new[] { UsbDiskTests.Stamp() + "_a.mp3\tגמרא\tRav\tBrachot\tShiur\t0", "20240401-000000_b.mp3\t\t\t\t\t0" },
+                    File.ReadAllLines(Path.Combine(Folder, ".tags")));
+                Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(Folder, "20240401-000000_b.mp3")));
+                Ui.Close(MainWindow);
+            }
+        }
+
+        [Fact]
         public void DeviceFilesTreeShowsOldAndNewLessonFoldersAndDeletes()
         {
             Directory.CreateDirectory(Path.Combine(Internal, "BriteRia"));
