@@ -260,12 +260,15 @@ namespace ZalveNia
         public void ProgressMonitor()
         {
             string BurnState="";
-            // The loop ends once progress reaches 100 or the state reads as ready. The state is
-            // empty on the first pass, so the loop always runs at least once.
-            while (GetBurnProgress() < 100 && (!(BurnState.ToUpper() == "READY" || BurnState == "מוכן")))
+            bool BurnStarted = false;
+            // The loop ends once progress reaches 100, or the state reads as ready after it has
+            // read as something else: the burn starts asynchronously, so the drive may still read
+            // as ready on the first passes.
+            while (GetBurnProgress() < 100 && (!BurnStarted || !(BurnState.ToUpper() == "READY" || BurnState == "מוכן")))
             {
                 int progress = GetBurnProgress();
                 BurnState = GetBurnState();
+                BurnStarted = BurnStarted || !(BurnState.ToUpper() == "READY" || BurnState == "מוכן");
                 // Invoke waits for the UI thread, so each poll takes at least the one-second sleep
                 // plus the time the form takes to update.
                 CallingForm.Invoke(MyUpdateProgressBarDel, new object[] { progress });
@@ -306,7 +309,12 @@ namespace ZalveNia
             // OutputFolder\FileTargetFolderName\FileTargetName, which holds Part001.mp3,
             // Part002.mp3 and so on.
             fd.SlicedTargetFolderPath = OutputFolder + "\\" + fd.FileTargetFolderName + "\\" + fd.FileTargetName;
-            Slice(fd,true);
+            // A file that can't be sliced isn't burned: its partial parts are removed.
+            if (!Slice(fd,true))
+            {
+                Utils.ClearFolder(fd.SlicedTargetFolderPath);
+                throw new IOException("Slicing failed");
+            }
         }
 
         public delegate void HideProgressBarDel();
@@ -335,10 +343,10 @@ namespace ZalveNia
                 Source = File.OpenRead(fd.FileSourceLocalPath);
                 fd.FileVerifiedSize = Source.Length;
                 Source.Read(Hdr, 0, 10);
-                // k is read from header bytes 8 and 9 as Hdr[9] + 128 × Hdr[8], for example bytes
-                // 2 and 10 give k = 266, and the first k bytes of the file are copied as a shared
-                // head.
-                k = (Hdr[9]) + (128 * Hdr[8]);
+                // k is the length of the leading ID3v2 tag: its 10-byte header plus the size in
+                // bytes 6 to 9, 7 bits each; for example size bytes 0, 0, 2 and 10 give k = 276.
+                // Without a tag k is 0. The first k bytes of the file are copied as a shared head.
+                k = (Hdr[0] == 'I' && Hdr[1] == 'D' && Hdr[2] == '3') ? 10 + ((Hdr[6] << 21) | (Hdr[7] << 14) | (Hdr[8] << 7) | Hdr[9]) : 0;
                 mp3h = new byte[k + 1];
                 Source.Position = 0;
                 Source.Read(mp3h, 0, k);
@@ -351,8 +359,6 @@ namespace ZalveNia
                     string FileName = TargetFolder + "\\" + OutFileName; ;
                     Target = File.Create(FileName);
                     Target.Write(mp3h, 0, k);
-                    if (j > 0)
-                        Target.Write(OutBuf, 0, j);
                     j = 1;
                     // Each part takes at most 60 reads of 40,960 bytes, which is 2,457,600 bytes
                     // of audio. It ends early when a read returns 0 at the end of the file.

@@ -527,7 +527,8 @@ namespace ZalveNia
                     FillTreeNodeWithDirectoryContent(CurrentNode, WelririoFolderPath);
 
                     // Create the Dictionary
-                    FillNodesDictionary(Node, ref NodesDictionary, ref CountTotalNodes);
+                    NodesDictionary.Add(CountTotalNodes++, CurrentNode);
+                    FillNodesDictionary(CurrentNode, ref NodesDictionary, ref CountTotalNodes);
                 }
             }
             else
@@ -648,15 +649,14 @@ namespace ZalveNia
         }
 
         /// <summary>
-        /// The string in ItemInfo.Tag is passed to the native delete as the object ID. An exception
-        /// is logged and gives false.
+        /// The string in ItemInfo.Tag is passed to the native delete as the object ID. A native
+        /// error code, or an exception, which is logged, gives false.
         /// </summary>
         public override bool DeleteFile(DeleteItemInfo ItemInfo)
         {
             try
             {
-				DeleteFromDevice(DeviceInfo.DeviceID, (string)ItemInfo.Tag);
-				return true;
+				return DeleteFromDevice(DeviceInfo.DeviceID, (string)ItemInfo.Tag) == 0;
             }
             catch (Exception ex)
             {
@@ -802,7 +802,7 @@ namespace ZalveNia
                 try
                 {
                     // Tags are read and normalised first, then the file is copied with them. A tag
-                    // failure only blanks the tags, and copy exceptions are logged.
+                    // failure only blanks the tags; a copy that fails or throws gives false.
                     string Genre = null;
                     string Artist = null;
                     string Album = null;
@@ -810,15 +810,14 @@ namespace ZalveNia
 
                     // A first genre character above 'z' but below U+05D0, the first Hebrew letter,
                     // marks tags stored in another encoding, so they are converted and saved back
-                    // to the source file. A null or empty genre throws at that check and lands in
-                    // the catch below, which blanks all tags.
+                    // to the source file. A null or empty genre is copied as an empty genre.
                     try
                     {
                         // Get the Tags From the file for use of the device
                         TagLib.File f = TagLib.File.Create(fd.FileSourceLocalPath);
 
                         // If there is a non Hebrew Char - this is not a valid charset
-                        if (f.Tag.FirstGenre[0] > 'z' && f.Tag.FirstGenre[0] < '\u05D0')
+                        if (!string.IsNullOrEmpty(f.Tag.FirstGenre) && f.Tag.FirstGenre[0] > 'z' && f.Tag.FirstGenre[0] < '\u05D0')
                         {
                             // Convert the Tag to unicode
                             f.Tag.Genres = new string[] { Utils.ConvertToUnicode(f.Tag.FirstGenre) };
@@ -850,7 +849,7 @@ namespace ZalveNia
                                 // Ignore Write Errors
                             }
                         }
-                        Genre = f.Tag.FirstGenre;
+                        Genre = f.Tag.FirstGenre ?? "";
                         // The artist comes from fd.RavName, not from the file's tags.
                         Artist = fd.RavName;
                         Album = f.Tag.Album;
@@ -876,14 +875,14 @@ namespace ZalveNia
                     }
 
                     // copy the file to the device
-                    DeviceInstanceHandlerMtp.CopyFileToDeviceWithTags(MyDevice.DeviceInfo.DeviceID, fd.FileTargetFolderID, fd.FileSourceLocalPath, fd.FileTargetFullPath, Genre, Artist, Album, Title,fd.TrackNumber,UpdateGridBarDel);
+                    return DeviceInstanceHandlerMtp.CopyFileToDeviceWithTags(MyDevice.DeviceInfo.DeviceID, fd.FileTargetFolderID, fd.FileSourceLocalPath, fd.FileTargetFullPath, Genre, Artist, Album, Title,fd.TrackNumber,UpdateGridBarDel) == 0;
 
                 }
                 catch (Exception ex)
                 {
                     Logger.WriteLogLine("Copy to mtp device", ex);
+                    return false;
                 }
-                return true;
             }
 
             /// <summary>

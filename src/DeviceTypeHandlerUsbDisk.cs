@@ -4,8 +4,8 @@
  * MatchDescriptions give each one a drive letter and drop those with no letter or an excluded one.
  * Disks not yet known are added to the shared registry as DeviceInstanceHandlerUsbDisk entries,
  * and registered "UsbDisk" entries missing from the scan are removed. Each stage catches its own
- * exceptions and only writes the message to the console, so a failure can leave the registry
- * partly updated.
+ * exceptions and writes the message to the console; a failed disk query is passed on, so the scan
+ * leaves the registry as it was, but another failure can leave it partly updated.
  */
 using System;
 using System.Collections.Generic;
@@ -29,11 +29,11 @@ namespace ZalveNia
                     if (i.Value.DriveLetter != null)
                     {
                         // A disk already registered under this key as a UsbDisk is left untouched;
-                        // only keys not seen before produce a new instance.
+                        // a key not seen before, or held by another kind of device, gets a new one.
                         if (!DeviceManager.Devices.ContainsKey(i.Value.SerialNumber) || DeviceManager.Devices[i.Value.SerialNumber].DeviceType != "UsbDisk")
                         {
                             DeviceInstanceHandlerUsbDisk newDevice = new DeviceInstanceHandlerUsbDisk(i.Value.DeviceDescription, i.Value.SerialNumber, i.Value.DriveLetter);
-                            DeviceManager.Devices.Add(i.Value.SerialNumber, newDevice);
+                            DeviceManager.Devices[i.Value.SerialNumber] = newDevice;
                         }
                     }
                 }
@@ -137,6 +137,7 @@ namespace ZalveNia
             catch (Exception ex)
             {
                 Console.WriteLine("On GetUSBDevices" + ex.Message);
+                throw;
             }
         }
 
@@ -149,7 +150,9 @@ namespace ZalveNia
                 var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDiskToPartition");
                 int i = 0;
                 string driveLetter, DiskNum;
-                foreach (ManagementObject queryObj in searcher.Get())
+                using (searcher)
+                using (ManagementObjectCollection Partitions = searcher.Get())
+                foreach (ManagementObject queryObj in Partitions)
                 {
                     i++;
 

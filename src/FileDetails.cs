@@ -154,14 +154,15 @@ namespace ZalveNia
 
         public FileDetails(FileDetailsSaveInfo fdi)
         {
-            InitFileDetails(fdi.FileSource, fdi.FileTargetName, fdi.RavName, fdi.FileSize.ToString(), fdi.FileType);
+            // The saved values are already decoded, so they are encoded again for InitFileDetails.
+            InitFileDetails(HttpUtility.UrlEncode(fdi.FileSource), HttpUtility.UrlEncode(fdi.FileTargetName), HttpUtility.UrlEncode(fdi.RavName), fdi.FileSize.ToString(), fdi.FileType);
         }
 
         public FileDetails(string UrlParams)
         {
-            // Example: "source=x&amp;target=y" becomes two parameters. A parameter is used only
-            // when it splits into exactly two parts on '=', so a value containing '=' is dropped;
-            // key names match case-insensitively and missing keys stay null.
+            // Example: "source=x&amp;target=y" becomes two parameters. A parameter is split on its
+            // first '=' only, so a value may contain '='; key names match case-insensitively and
+            // missing keys stay null.
             string[] arrParams = UrlParams.Replace("&amp;", "&").Split('&');
 
             string source = null;
@@ -172,7 +173,7 @@ namespace ZalveNia
 
             foreach (string param in arrParams)
             {
-                string[] paramInfo = param.Split('=');
+                string[] paramInfo = param.Split(new char[] { '=' }, 2);
                 if (paramInfo.Length == 2)
                     switch (paramInfo[0].ToUpper())
                     {
@@ -229,8 +230,8 @@ namespace ZalveNia
             // Each value is decoded with both the system ANSI code page and UTF-8. A character
             // sent as several escaped UTF-8 bytes becomes one char under UTF-8 but several under a
             // single-byte page, so differing lengths select the UTF-8 result, while plain ASCII
-            // gives equal lengths. Source and target must not be null, since the decoded length is
-            // read without a check.
+            // gives equal lengths. Source must not be null, since the decoded length is read without
+            // a check; a missing target becomes an empty name.
             String decodedTarget = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.Default);
             String decodedTarget2 = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.UTF8);
 
@@ -244,8 +245,8 @@ namespace ZalveNia
             this.FileSource = this.FileSource.Replace(" ", "%20").Replace("#", "%23");
           
 
-            decodedTarget = System.Web.HttpUtility.UrlDecode(target, System.Text.Encoding.Default);
-            decodedTarget2 = System.Web.HttpUtility.UrlDecode(target, System.Text.Encoding.UTF8);
+            decodedTarget = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.Default);
+            decodedTarget2 = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.UTF8);
 
             if (decodedTarget.Length == decodedTarget2.Length)
                 this.FileTargetName = decodedTarget;
@@ -271,7 +272,8 @@ namespace ZalveNia
                     this.RavName = decodedTarget2;
 
             // Cleaning runs after decoding, so percent-escaped forms of these characters are
-            // removed as well.
+            // removed as well, and a name of dots only, such as "..", is emptied so the relative
+            // path stays inside the target folder.
             this.FileTargetName = DeleteSpecialChars(this.FileTargetName);
             this.RavName = DeleteSpecialChars(this.RavName);
             this.CartOperation = cartOperation.AddFile;
@@ -290,12 +292,14 @@ namespace ZalveNia
         private string DeleteSpecialChars(string Str)
         {
             StringBuilder sb = new StringBuilder(Str);
-            string[] SpecialChars = { @"""", @"\", @"/", @":", @"?", @"<", @">", @"|" };
+            string[] SpecialChars = { @"""", @"\", @"/", @":", @"?", @"<", @">", @"|", @"*" };
 
             for (int i = 0; i < SpecialChars.Length; i++)
             {
                 sb.Replace(SpecialChars[i], null);
             }
+            if (sb.ToString().Trim('.', ' ') == "")
+                return "";
             return sb.ToString();
         }
     }

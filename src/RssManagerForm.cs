@@ -496,18 +496,22 @@ namespace ZalveNia
     //=========================================================================
     private void mc_OpenChannelFolder_Click(object sender, EventArgs e)
     {
-      // The channel folder is taken from its first child, which is the newest item after the fill.
+      // The channel folder is taken from its first child, which is the newest item after the fill;
+      // a channel with no items has none.
       RightClickedNode.Expand();
-      OpenContainingFolder(RightClickedNode.Nodes[0]);
+      if (RightClickedNode.Nodes.Count > 0)
+        OpenContainingFolder(RightClickedNode.Nodes[0]);
     }
     //=========================================================================
     private void OpenContainingFolder(TreeNode tn)
     {
       RssItem rssItem = (RssItem)tn.Tag;
       // The directory part of TargetFolder\FileRelativePath is opened. For example, a relative
-      // path of Feed\ep.mp3 opens TargetFolder\Feed in the shell.
+      // path of Feed\ep.mp3 opens TargetFolder\Feed in the shell, once a download has made it.
       string TargetPath = Path.GetDirectoryName(Program.MyMain.TargetFolder + "\\" +
         rssItem.FileRelativePath);
+      if (!Directory.Exists(TargetPath))
+        return;
       System.Diagnostics.Process p = new System.Diagnostics.Process();
       p.StartInfo.FileName = TargetPath;
       p.Start();

@@ -20,19 +20,23 @@ namespace ZalveNia.Tests
             {
                 byte[] First = Enumerable.Range(0, 300000).Select(i => (byte)i).ToArray();
                 byte[] Second = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
-                string Target = Temp.NewFolder();
+                string Target = Path.Combine(Temp.NewFolder(), "Music");
+                // A source with a query string, and a rav name that would lead out of the target folder.
                 Main MainWindow = Ui.StartMain(Target, "lang=ENGLISH",
                     Link(Server.Add("a.mp3", First), "a.mp3", "Rav%20A"),
-                    "http://site.example/cart?" + Link(Server.Add("b.mp3", Second), "b.mp3", "Rav B").Substring(5));
-                Assert.Equal(new[] { "Queued", "Queued" }, Ui.CartTexts(MainWindow, 2));
+                    "http://site.example/cart?" + Link(Server.Add("b.mp3", Second), "b.mp3", "Rav B").Substring(5),
+                    Link(Server.Add("c.mp3", new byte[] { 3 }) + "?id=5", "c.mp3", ".."));
+                Assert.Equal(new[] { "Queued", "Queued", "Queued" }, Ui.CartTexts(MainWindow, 2));
 
                 Ui.ClickCartButton(MainWindow, 0, 4);
                 Ui.ClickCartButton(MainWindow, 1, 4);
+                Ui.ClickCartButton(MainWindow, 2, 4);
                 Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2).All(s => s == "Finished"));
 
-                Assert.Equal(new[] { "100%", "100%" }, Ui.CartTexts(MainWindow, 3));
+                Assert.Equal(new[] { "100%", "100%", "100%" }, Ui.CartTexts(MainWindow, 3));
                 Assert.Equal(First, File.ReadAllBytes(Path.Combine(Target, "Rav A", "a.mp3")));
                 Assert.Equal(Second, File.ReadAllBytes(Path.Combine(Target, "Rav B", "b.mp3")));
+                Assert.Equal(new byte[] { 3 }, File.ReadAllBytes(Path.Combine(Target, "c.mp3")));
                 Ui.Close(MainWindow);
             }
         }
@@ -126,6 +130,8 @@ namespace ZalveNia.Tests
             Assert.Equal(cartOperation.RemoveFile, Remove.CartOperation);
             Assert.Equal("http://x.example/a.mp3", Remove.FileSource);
             Assert.Equal("\\a.mp3", Remove.FileRelativePath);
+
+            Assert.Equal("Rav\\", new FileDetails("source=http://x.example/a.mp3&ravname=Rav").FileRelativePath);
         }
     }
 }

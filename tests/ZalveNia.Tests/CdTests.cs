@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using WMPLib;
 using Xunit;
 
 namespace ZalveNia.Tests
@@ -105,6 +107,50 @@ namespace ZalveNia.Tests
             }
         }
 
+        /// <summary>
+        /// A drive whose burn starts late, as a real one does: it still reads as ready on the first
+        /// poll, burns on the second and is done on the third.
+        /// </summary>
+        private class LateStartingDrive : IWMPCdrom, IWMPCdromBurn
+        {
+            private int Polls;
+            public int ProgressAtEject = -1;
+            public string driveSpecifier { get { return "D:"; } }
+            public WMPBurnFormat burnFormat { get; set; }
+            public IWMPPlaylist burnPlaylist { get; set; }
+            public bool isAvailable(string bstrItem) { return true; }
+            public string getItemInfo(string bstrItem) { return "0"; }
+            public void refreshStatus() { }
+            public void startBurn() { }
+            public WMPBurnState burnState { get { return ++Polls == 2 ? WMPBurnState.wmpbsBurning : WMPBurnState.wmpbsReady; } }
+            public int burnProgress { get { return Polls >= 3 ? 100 : Polls == 2 ? 50 : 0; } }
+            public void eject() { ProgressAtEject = burnProgress; }
+        }
+
+        [Fact]
+        public void BurnMonitorEjectsOnlyOnceTheBurnIsDone()
+        {
+            Directory.CreateDirectory(Disc);
+            Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
+            DeviceInstanceHandlerCd Cd = (DeviceInstanceHandlerCd)DeviceManager.Devices["CDROM"];
+            LateStartingDrive Drive = new LateStartingDrive();
+            BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+            typeof(DeviceInstanceHandlerCd).GetField("CD", Private).SetValue(Cd, Drive);
+            typeof(DeviceInstanceHandlerCd).GetField("CD_Writer", Private).SetValue(Cd, Drive);
+            BurnForm Burning = Ui.Run(() => new BurnForm(Cd));
+            Ui.Run(() => Burning.Handle);
+            typeof(DeviceInstanceHandlerCd).GetField("CallingForm", Private).SetValue(null, Burning);
+            Cd.MyUpdateProgressBarDel = Burning.UpdateProgressBar;
+            Cd.MyHideProgressBar = Burning.HideProgressBar;
+            Cd.MySetStatusDel = Burning.SetStatus;
+            Cd.MyTerminateDel = Burning.Terminate;
+
+            Cd.ProgressMonitor();
+
+            Assert.Equal(100, Drive.ProgressAtEject);
+            Ui.Close(MainWindow);
+        }
+
         [Fact]
         public void WithoutADiscNothingIsBurned()
         {
@@ -132,26 +178,31 @@ namespace ZalveNia.Tests
             Directory.CreateDirectory(Disc);
             Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH");
             DeviceInstanceHandlerCd Cd = (DeviceInstanceHandlerCd)DeviceManager.Devices["CDROM"];
-            // An ID3v2 header whose size bytes 8 and 9 give a head of 2 * 128 bytes.
-            byte[] Source = new byte[256 + 60 * 40960 + 5000];
-            new Random(1).NextBytes(Source);
-            new byte[] { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, 0, 0, 2, 0 }.CopyTo(Source, 0);
+            // An ID3v2 tag of over 16 KB: its size bytes 6 to 9, 7 bits each, give
+            // 16384 + 2 * 128 + 10, and its header is 10 bytes more. Without a tag there is no head.
+            byte[] Tagged = new byte[16660 + 60 * 40960 + 5000];
+            new Random(1).NextBytes(Tagged);
+            new byte[] { (byte)'I', (byte)'D', (byte)'3', 3, 0, 0, 0, 1, 2, 10 }.CopyTo(Tagged, 0);
             FileDetails fd = new FileDetails("http://x.example/a.mp3", "a.mp3", "Rav", "", "mp3");
             fd.FileSourceLocalPath = Path.Combine(Temp.NewFolder(), "a.mp3");
-            fd.SlicedTargetFolderPath = Path.Combine(Temp.NewFolder(), "parts");
-            File.WriteAllBytes(fd.FileSourceLocalPath, Source);
+            foreach (byte[] Source in new[] { Tagged, Tagged.Skip(16660).ToArray() })
+            {
+                int HeadLength = Source == Tagged ? 16660 : 0;
+                File.WriteAllBytes(fd.FileSourceLocalPath, Source);
+                fd.SlicedTargetFolderPath = Path.Combine(Temp.NewFolder(), "parts");
 
-            Assert.True(Cd.Slice(fd, false));
+                Assert.True(Cd.Slice(fd, false));
 
-            byte[] Head = Source.Take(256).ToArray();
-            byte[] Trailer = Source.Skip(Source.Length - 128).ToArray();
-            byte[] First = File.ReadAllBytes(Path.Combine(fd.SlicedTargetFolderPath, "Part001.mp3"));
-            byte[] Second = File.ReadAllBytes(Path.Combine(fd.SlicedTargetFolderPath, "Part002.mp3"));
-            Assert.Equal(Head.Concat(Source.Skip(256).Take(60 * 40960)).Concat(Trailer), First);
-            // A part after the first starts again with the last block of the part before it.
-            Assert.Equal(Head.Concat(Source.Skip(256 + 59 * 40960)).Concat(Trailer), Second);
-            Assert.Equal(Source.Length, fd.FileVerifiedSize);
-            Assert.False(File.Exists(Path.Combine(fd.SlicedTargetFolderPath, "Part003.mp3")));
+                byte[] Head = Source.Take(HeadLength).ToArray();
+                byte[] Trailer = Source.Skip(Source.Length - 128).ToArray();
+                byte[] First = File.ReadAllBytes(Path.Combine(fd.SlicedTargetFolderPath, "Part001.mp3"));
+                byte[] Second = File.ReadAllBytes(Path.Combine(fd.SlicedTargetFolderPath, "Part002.mp3"));
+                Assert.Equal(Head.Concat(Source.Skip(HeadLength).Take(60 * 40960)).Concat(Trailer), First);
+                // The next part goes on where the part before it ended.
+                Assert.Equal(Head.Concat(Source.Skip(HeadLength + 60 * 40960)).Concat(Trailer), Second);
+                Assert.Equal(Source.Length, fd.FileVerifiedSize);
+                Assert.False(File.Exists(Path.Combine(fd.SlicedTargetFolderPath, "Part003.mp3")));
+            }
 
             fd.FileSourceLocalPath += ".missing";
             Assert.False(Cd.Slice(fd, false));

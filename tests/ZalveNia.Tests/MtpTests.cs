@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -66,6 +67,15 @@ namespace ZalveNia.Tests
                 Ui.ClickCartButton(MainWindow, 0, 4);
                 Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[0] == "Finished");
                 Assert.Equal(new DateTime(2000, 1, 1), File.GetLastWriteTime(Copy));
+
+                // A folder where the copy would go makes the copy fail.
+                Server.Add("d.mp3", Lesson);
+                File.SetLastWriteTime(Path.Combine(Server.Folder, "d.mp3"), new DateTime(2024, 4, 3));
+                Directory.CreateDirectory(Path.Combine(Internal, "Music", "Welririo", "Rav", "20240403-000000_d.mp3"));
+                Ui.Run(() => MainWindow.HandleStartArgument(Link.Replace("a.mp3", "d.mp3")));
+                Ui.ClickCartButton(MainWindow, 1, 4);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[1] == "Finished" || Ui.CartTexts(MainWindow, 2)[1] == "Error");
+                Assert.Equal("Error", Ui.CartTexts(MainWindow, 2)[1]);
                 Ui.Close(MainWindow);
             }
         }
@@ -78,16 +88,21 @@ namespace ZalveNia.Tests
                 Server.Add("a.mp3", CdTests.Mp3(10, "Shiur", "Brachot", "שיעורים שהוקלטו,גמרא"));
                 Server.Add("b.mp3", new byte[] { 1, 2, 3 });
                 File.SetLastWriteTime(Path.Combine(Server.Folder, "b.mp3"), new DateTime(2024, 4, 1));
+                Server.Add("c.mp3", CdTests.Mp3(10, "No genre", "Brachot"));
+                File.SetLastWriteTime(Path.Combine(Server.Folder, "c.mp3"), new DateTime(2024, 4, 2));
                 Main MainWindow = Ui.StartMain(Temp.NewFolder(), "lang=ENGLISH",
-                    "khlp:source=" + Server.Address + "a.mp3&target=a.mp3&ravname=Rav&type=mp3", "khlp:source=" + Server.Address + "b.mp3&target=b.mp3&ravname=Rav&type=mp3");
+                    "khlp:source=" + Server.Address + "a.mp3&target=a.mp3&ravname=Rav&type=mp3", "khlp:source=" + Server.Address + "b.mp3&target=b.mp3&ravname=Rav&type=mp3",
+                    "khlp:source=" + Server.Address + "c.mp3&target=c.mp3&ravname=Rav&type=mp3");
                 ChooseInternalMemory(MainWindow);
-                Ui.ClickCartButton(MainWindow, 0, 4);
-                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[0] == "Finished");
-                Ui.ClickCartButton(MainWindow, 1, 4);
-                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[1] == "Finished");
+                for (int Row = 0; Row < 3; Row++)
+                {
+                    Ui.ClickCartButton(MainWindow, Row, 4);
+                    Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[Row] == "Finished");
+                }
 
                 string Folder = Path.Combine(Internal, "Music", "Welririo", "Rav");
-                Assert.Equal(new[] { UsbDiskTests.Stamp() + "_a.mp3\tגמרא\tRav\tBrachot\tShiur\t0", "20240401-000000_b.mp3\t\t\t\t\t0" },
+                Assert.Equal(new[] { UsbDiskTests.Stamp() + "_a.mp3\tגמרא\tRav\tBrachot\tShiur\t0", "20240401-000000_b.mp3\t\t\t\t\t0",
+                    "20240402-000000_c.mp3\t\tRav\tBrachot\tNo genre\t0" },
                     File.ReadAllLines(Path.Combine(Folder, ".tags")));
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(Folder, "20240401-000000_b.mp3")));
                 Ui.Close(MainWindow);
@@ -111,6 +126,10 @@ namespace ZalveNia.Tests
                 Assert.Equal("old", Device.Nodes[0].Nodes[0].Text);
                 TreeNode Rav = Device.Nodes[1].Nodes[0];
                 Assert.Equal("new", Rav.Nodes[0].Text);
+                // Each of the five nodes below the device is numbered once.
+                Dictionary<int, TreeNode> Numbered = new Dictionary<int, TreeNode>();
+                Assert.Equal(6, ((DeviceInstanceHandler)Ui.Get<ListBox>(MainWindow, "c_Devices").SelectedItem).FillTreeNodesWithDeviceFiles(new TreeNode(), ref Numbered));
+                Assert.Equal(5, Numbered.Count);
 
                 Files.SelectedNode = Rav.Nodes[0];
                 Ui.Get<Button>(MainWindow, "c_DeleteDeviceFile").PerformClick();

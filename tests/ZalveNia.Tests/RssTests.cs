@@ -209,8 +209,11 @@ namespace ZalveNia.Tests
                 string Address = Feed(Server, "One", Item("Run", "run.mp3", 1));
                 // This machine has no player for mp3 files, so the lesson is a script the shell runs.
                 Server.Add("run.mp3", Encoding.ASCII.GetBytes("#!/bin/sh\necho played >> " + Marker + "\n"));
-                Main MainWindow = Ui.StartMain(Target, "lang=ENGLISH", Address);
+                Main MainWindow = Ui.StartMain(Target, "lang=ENGLISH", Address, Feed(Server, "Empty"));
                 RssManagerForm Form = OpenRssManager(MainWindow);
+                // Channels with no item or no folder yet have no folder to open.
+                RightClick(Form, () => Channel(Form, "Empty"), "mc_OpenChannelFolder");
+                RightClick(Form, () => Channel(Form, "One"), "mc_OpenChannelFolder");
                 RightClick(Form, () => ItemNode(Form, "One", "Run"), "mc_DownloadItem");
                 Ui.WaitFor(() => ItemNode(Form, "One", "Run").BackColor == Color.LightGreen);
                 System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(Target, "One", "Run.mp3") + "\"").WaitForExit();
