@@ -74,8 +74,7 @@ namespace ZalveNia.Tests
                 Directory.CreateDirectory(Path.Combine(Internal, "Music", "Welririo", "Rav", "20240403-000000_d.mp3"));
                 Ui.Run(() => MainWindow.HandleStartArgument(Link.Replace("a.mp3", "d.mp3")));
                 Ui.ClickCartButton(MainWindow, 1, 4);
-                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[1] == "Finished" || Ui.CartTexts(MainWindow, 2)[1] == "Error");
-                Assert.Equal("Error", Ui.CartTexts(MainWindow, 2)[1]);
+                Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[1] == "Error");
                 Ui.Close(MainWindow);
             }
         }
@@ -94,13 +93,15 @@ namespace ZalveNia.Tests
                     "khlp:source=" + Server.Address + "a.mp3&target=a.mp3&ravname=Rav&type=mp3", "khlp:source=" + Server.Address + "b.mp3&target=b.mp3&ravname=Rav&type=mp3",
                     "khlp:source=" + Server.Address + "c.mp3&target=c.mp3&ravname=Rav&type=mp3");
                 ChooseInternalMemory(MainWindow);
+                string Folder = Path.Combine(Internal, "Music", "Welririo", "Rav");
+                // A row reads Finished once downloaded, before its copy; the copy's line of tags
+                // tells that it is on the player.
                 for (int Row = 0; Row < 3; Row++)
                 {
                     Ui.ClickCartButton(MainWindow, Row, 4);
-                    Ui.WaitFor(() => Ui.CartTexts(MainWindow, 2)[Row] == "Finished");
+                    Ui.WaitFor(() => File.Exists(Path.Combine(Folder, ".tags")) && File.ReadAllLines(Path.Combine(Folder, ".tags")).Length == Row + 1);
                 }
 
-                string Folder = Path.Combine(Internal, "Music", "Welririo", "Rav");
                 Assert.Equal(new[] { UsbDiskTests.Stamp() + "_a.mp3\tגמרא\tRav\tBrachot\tShiur\t0", "20240401-000000_b.mp3\t\t\t\t\t0",
                     "20240402-000000_c.mp3\t\tRav\tBrachot\tNo genre\t0" },
                     File.ReadAllLines(Path.Combine(Folder, ".tags")));
