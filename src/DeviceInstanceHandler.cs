@@ -139,7 +139,7 @@ namespace ZalveNia
             fd.FileTargetFolderName = fd.RavName;
             fd.FileTimeStamp = File.GetLastWriteTime(fd.FileSourceLocalPath);
             fd.FileTimeStampString = fd.FileTimeStamp.ToString("yyyyMMdd-HHmmss");
-            fd.FileTargetName = Globals.UseTimestamOnFileNames ? fd.FileTimeStampString + "_" + fd.FileSignature : fd.FileSignature;
+            fd.FileTargetName = Globals.UseTimestampOnFileNames ? fd.FileTimeStampString + "_" + fd.FileSignature : fd.FileSignature;
         }
 
         public virtual void GetFilesOnDevice()

@@ -37,7 +37,7 @@ namespace ZalveNia
         /// Only the constructor sets this to External, and ImageName treats any value other than
         /// Internal as external.
         /// </summary>
-        public MtpMemoryType MemotyType;
+        public MtpMemoryType MemoryType;
         /// <summary>
         /// Static, so every instance and thread shares a single lock. The search, create,
         /// enumerate, copy and delete wrappers below all take it.
@@ -70,8 +70,8 @@ namespace ZalveNia
             if (deviceInfo.TopLevelFolderName == "External uSD Card")
             {
                 // The location name is compared as an exact, untranslated string, so any other
-                // top-level name leaves MemotyType at its initial value.
-                MemotyType = MtpMemoryType.External;
+                // top-level name leaves MemoryType at its initial value.
+                MemoryType = MtpMemoryType.External;
             }
 
             // Handle all registered folder types based on the ID of this player
@@ -86,7 +86,7 @@ namespace ZalveNia
             {
                 // For example, a DeviceType of MtpDevice gives MtpDevice_External for any store
                 // not marked Internal.
-                if (this.MemotyType != MtpMemoryType.Internal)
+                if (this.MemoryType != MtpMemoryType.Internal)
                 {
                     return (DeviceType + "_External");
                 }

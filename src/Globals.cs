@@ -30,7 +30,7 @@ namespace ZalveNia
         public static string UserEmail;
         public static bool DoWork = true;
         public static bool InBurnForm = false;
-        public static bool UseTimestamOnFileNames = true;
+        public static bool UseTimestampOnFileNames = true;
         public static string Language = "HEBREW";
         public static bool SliceCdFiles = true;
         public static Main MyMain = null;

@@ -59,7 +59,7 @@ namespace ZalveNia
       // The window is brought forward and the tree is built before the timer starts, so the slow
       // daily refresh runs on a form that is already visible.
       ForceShow();
-      RefresfTree();
+      RefreshTree();
 
 
       // One-shot delay: TimerEventProcessor stops the timer on its first tick, so UpdateByDate
@@ -88,7 +88,7 @@ namespace ZalveNia
       TopMost = false;
     }
     //========================================================================
-    public void RefresfTree()
+    public void RefreshTree()
     {
       // Rebuilds only the channel level. Each channel gets a "DUMMY" child so it shows an expand
       // sign, and c_Tree_BeforeExpand replaces that child with the real items on first expand.
@@ -264,14 +264,14 @@ namespace ZalveNia
           Program.MyMain.WelririoRssManager.RssChannels.Remove(rssChannel.ChannelUrl.AbsoluteUri);
         }
       }
-      RefresfTree();
+      RefreshTree();
     }
     //========================================================================
     private void mc_RemoveChannel_Click(object sender, EventArgs e)
     {
       RssChannel rssChannel = (RssChannel)RightClickedNode.Tag;
       Program.MyMain.WelririoRssManager.RssChannels.Remove(rssChannel.ChannelUrl.AbsoluteUri);
-      RefresfTree();
+      RefreshTree();
     }
     //========================================================================
     private void m_ItemsDownload_Click(object sender, EventArgs e)
@@ -402,7 +402,7 @@ namespace ZalveNia
         RssChannel rssChannel = (RssChannel)tn.Tag;
         Program.MyMain.WelririoRssManager.RssChannels.Remove(rssChannel.ChannelUrl.AbsoluteUri);
       }
-      RefresfTree();
+      RefreshTree();
     }
     //=========================================================================
     public void StateChangeNotification(FileDetails fd)
