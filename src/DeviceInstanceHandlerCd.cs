@@ -135,9 +135,9 @@ namespace ZalveNia
             // The search recurses, so every part in every per-file subfolder created by Slice is
             // collected.
             String[] files = Directory.GetFiles(Folder,"*.mp3",SearchOption.AllDirectories);
-            foreach (String i in files)
+            foreach (String FilePath in files)
             {
-                IWMPMedia myMedia = WMP.newMedia(i);
+                IWMPMedia myMedia = WMP.newMedia(FilePath);
                 PlayList.appendItem(myMedia);
             }
         }
@@ -338,40 +338,41 @@ namespace ZalveNia
                 byte[] mp3h;
                 byte[] Id3v1 = new byte[129];
                 byte[] OutBuf = new byte[40960 + 1];
-                int j = 0, k = 0, i = 1;
+                int BytesRead = 0, HeadLength = 0, PartNumber = 1;
                 string OutFileName = "Part001.mp3";
                 Source = File.OpenRead(fd.FileSourceLocalPath);
                 fd.FileVerifiedSize = Source.Length;
                 Source.Read(Hdr, 0, 10);
-                // k is the length of the leading ID3v2 tag: its 10-byte header plus the size in
-                // bytes 6 to 9, 7 bits each; for example size bytes 0, 0, 2 and 10 give k = 276.
-                // Without a tag k is 0. The first k bytes of the file are copied as a shared head.
-                k = (Hdr[0] == 'I' && Hdr[1] == 'D' && Hdr[2] == '3') ? 10 + ((Hdr[6] << 21) | (Hdr[7] << 14) | (Hdr[8] << 7) | Hdr[9]) : 0;
-                mp3h = new byte[k + 1];
+                // HeadLength is the length of the leading ID3v2 tag: its 10-byte header plus the
+                // size in bytes 6 to 9, 7 bits each; for example size bytes 0, 0, 2 and 10 give
+                // 276. Without a tag it is 0. The file's first HeadLength bytes are copied as a
+                // shared head.
+                HeadLength = (Hdr[0] == 'I' && Hdr[1] == 'D' && Hdr[2] == '3') ? 10 + ((Hdr[6] << 21) | (Hdr[7] << 14) | (Hdr[8] << 7) | Hdr[9]) : 0;
+                mp3h = new byte[HeadLength + 1];
                 Source.Position = 0;
-                Source.Read(mp3h, 0, k);
+                Source.Read(mp3h, 0, HeadLength);
                 Source.Seek(-128, SeekOrigin.End);
                 // The last 128 bytes are kept as a trailer that is appended to every part.
                 Source.Read(Id3v1, 0, 128);
-                Source.Position = k;
+                Source.Position = HeadLength;
                 while (Source.Position < Source.Length)
                 {
                     string FileName = TargetFolder + "\\" + OutFileName; ;
                     Target = File.Create(FileName);
-                    Target.Write(mp3h, 0, k);
-                    j = 1;
+                    Target.Write(mp3h, 0, HeadLength);
+                    BytesRead = 1;
                     // Each part takes at most 60 reads of 40,960 bytes, which is 2,457,600 bytes
                     // of audio. It ends early when a read returns 0 at the end of the file.
-                    for (int q = 0; (q < 60) && (j > 0); q++)
+                    for (int q = 0; (q < 60) && (BytesRead > 0); q++)
                     {
-                        j = Source.Read(OutBuf, 0, 40960);
-                        Target.Write(OutBuf, 0, j);
+                        BytesRead = Source.Read(OutBuf, 0, 40960);
+                        Target.Write(OutBuf, 0, BytesRead);
                     }
                     Target.Write(Id3v1, 0, 128);
                     Target.Close();
                     Target = null;
-                    i++;
-                    OutFileName = "Part" + i.ToString().PadLeft(3, '0') + ".mp3";
+                    PartNumber++;
+                    OutFileName = "Part" + PartNumber.ToString().PadLeft(3, '0') + ".mp3";
                     // Progress is reported in bytes read so far, cast to int.
                     Globals.MyMain.BeginInvoke(Globals.MyMain.MySetBarPosition, new object[] { (int)Source.Position, fd });
                     if (FixAlbum)

@@ -789,10 +789,10 @@ namespace ZalveNia
             /// mid-transfer.
             /// </summary>
             public DeviceInstanceHandlerMtp.CallBackType UpdateGridBarDel;
-            public CopyFileToDeviceClass(DeviceInstanceHandlerMtp d, FileDetails f)
+            public CopyFileToDeviceClass(DeviceInstanceHandlerMtp device, FileDetails fileDetails)
             {
-                MyDevice = d;
-                fd = f;
+                MyDevice = device;
+                fd = fileDetails;
                 UpdateGridBarDel = new DeviceInstanceHandlerMtp.CallBackType(UpdateGridBar);
             }
 

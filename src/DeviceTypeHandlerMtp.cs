@@ -36,11 +36,11 @@ namespace ZalveNia
                     }
                 }
 
-                foreach (KeyValuePair<string, MtpInfo> i in foundDevices)
+                foreach (KeyValuePair<string, MtpInfo> Found in foundDevices)
                 {
-                    if (!DeviceManager.Devices.ContainsKey(i.Key))
+                    if (!DeviceManager.Devices.ContainsKey(Found.Key))
                     {
-                        DeviceManager.Devices.Add(i.Key, new DeviceInstanceHandlerMtp(i.Value));
+                        DeviceManager.Devices.Add(Found.Key, new DeviceInstanceHandlerMtp(Found.Value));
                     }
                 }
 

@@ -24,16 +24,16 @@ namespace ZalveNia
                 var foundDevices = new Dictionary<string, UsbDeviceInfo>();
                 GetUSBDevices(foundDevices);
 
-                foreach (var i in foundDevices)
+                foreach (var Found in foundDevices)
                 {
-                    if (i.Value.DriveLetter != null)
+                    if (Found.Value.DriveLetter != null)
                     {
                         // A disk already registered under this key as a UsbDisk is left untouched;
                         // a key not seen before, or held by another kind of device, gets a new one.
-                        if (!DeviceManager.Devices.ContainsKey(i.Value.SerialNumber) || DeviceManager.Devices[i.Value.SerialNumber].DeviceType != "UsbDisk")
+                        if (!DeviceManager.Devices.ContainsKey(Found.Value.SerialNumber) || DeviceManager.Devices[Found.Value.SerialNumber].DeviceType != "UsbDisk")
                         {
-                            DeviceInstanceHandlerUsbDisk newDevice = new DeviceInstanceHandlerUsbDisk(i.Value.DeviceDescription, i.Value.SerialNumber, i.Value.DriveLetter);
-                            DeviceManager.Devices[i.Value.SerialNumber] = newDevice;
+                            DeviceInstanceHandlerUsbDisk newDevice = new DeviceInstanceHandlerUsbDisk(Found.Value.DeviceDescription, Found.Value.SerialNumber, Found.Value.DriveLetter);
+                            DeviceManager.Devices[Found.Value.SerialNumber] = newDevice;
                         }
                     }
                 }
@@ -171,13 +171,13 @@ namespace ZalveNia
                             if (ArrayMatch[0].Length >= 6)
                             {
                                 DiskNum = ArrayMatch[0].Remove(0, 6).Trim();
-                                foreach (var i2 in UsbDevices)
+                                foreach (var UsbDevice in UsbDevices)
                                 {
-                                    if (i2.Value.DeviceID == @"\\.\PHYSICALDRIVE" + DiskNum)
+                                    if (UsbDevice.Value.DeviceID == @"\\.\PHYSICALDRIVE" + DiskNum)
                                     {
                                         // When one disk has several lettered partitions, the
                                         // letter from the last one enumerated is kept.
-                                        i2.Value.DriveLetter = driveLetter;
+                                        UsbDevice.Value.DriveLetter = driveLetter;
                                     }
                                 }
                             }
@@ -185,26 +185,26 @@ namespace ZalveNia
                     }
                 }
 
-                List<string> NullFounds = new List<string>();
-                foreach (var i2 in UsbDevices)
+                List<string> Unusable = new List<string>();
+                foreach (var UsbDevice in UsbDevices)
                 {
-                    if (string.IsNullOrEmpty(i2.Value.DriveLetter))
+                    if (string.IsNullOrEmpty(UsbDevice.Value.DriveLetter))
                     {
-                        NullFounds.Add(i2.Key);
+                        Unusable.Add(UsbDevice.Key);
                     }
                     else
                     {
-                        string LetterOnly = i2.Value.DriveLetter.Substring(0, 1).ToUpper();
+                        string LetterOnly = UsbDevice.Value.DriveLetter.Substring(0, 1).ToUpper();
                         // ExcludeDevices is searched as a plain string, so a value such as "DE"
                         // excludes both D and E.
                         if (!string.IsNullOrEmpty(DeviceManager.ExcludeDevices) && DeviceManager.ExcludeDevices.Contains(LetterOnly))
                         {
-                            NullFounds.Add(i2.Key);
+                            Unusable.Add(UsbDevice.Key);
                         }
                     }
                 }
 
-                foreach (string Key in NullFounds)
+                foreach (string Key in Unusable)
                 {
                     UsbDevices.Remove(Key);
                 }
@@ -237,11 +237,11 @@ namespace ZalveNia
         public string DeviceDescription;
         public string DriveLetter;
         public string SerialNumber;
-        public UsbDeviceInfo(string i, string desc, string s)
+        public UsbDeviceInfo(string deviceID, string description, string serialNumber)
         {
-            this.DeviceID = i;
-            this.DeviceDescription = desc;
-            this.SerialNumber = s + i;
+            this.DeviceID = deviceID;
+            this.DeviceDescription = description;
+            this.SerialNumber = serialNumber + deviceID;
         }
     } 
 }

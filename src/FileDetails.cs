@@ -232,44 +232,44 @@ namespace ZalveNia
             // single-byte page, so differing lengths select the UTF-8 result, while plain ASCII
             // gives equal lengths. Source must not be null, since the decoded length is read without
             // a check; a missing target becomes an empty name.
-            String decodedTarget = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.Default);
-            String decodedTarget2 = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.UTF8);
+            String decodedAnsi = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.Default);
+            String decodedUtf8 = System.Web.HttpUtility.UrlDecode(source, System.Text.Encoding.UTF8);
 
-            if (decodedTarget.Length == decodedTarget2.Length)
-                this.FileSource = decodedTarget;
+            if (decodedAnsi.Length == decodedUtf8.Length)
+                this.FileSource = decodedAnsi;
             else
-                this.FileSource = decodedTarget2;
+                this.FileSource = decodedUtf8;
 
             // Escape the "real" url...
 
             this.FileSource = this.FileSource.Replace(" ", "%20").Replace("#", "%23");
           
 
-            decodedTarget = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.Default);
-            decodedTarget2 = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.UTF8);
+            decodedAnsi = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.Default);
+            decodedUtf8 = System.Web.HttpUtility.UrlDecode(target ?? "", System.Text.Encoding.UTF8);
 
-            if (decodedTarget.Length == decodedTarget2.Length)
-                this.FileTargetName = decodedTarget;
+            if (decodedAnsi.Length == decodedUtf8.Length)
+                this.FileTargetName = decodedAnsi;
             else
-                this.FileTargetName = decodedTarget2;
+                this.FileTargetName = decodedUtf8;
 
             // A missing or non-numeric size leaves FileSize at 0.
             long.TryParse(size, out this.FileSize);
 
             this.FileType = type;
 
-            decodedTarget = System.Web.HttpUtility.UrlDecode(ravName, System.Text.Encoding.Default);
-            decodedTarget2 = System.Web.HttpUtility.UrlDecode(ravName, System.Text.Encoding.UTF8);
+            decodedAnsi = System.Web.HttpUtility.UrlDecode(ravName, System.Text.Encoding.Default);
+            decodedUtf8 = System.Web.HttpUtility.UrlDecode(ravName, System.Text.Encoding.UTF8);
 
             // A null rav name becomes an empty string, so FileRelativePath then starts with a
             // backslash.
-            if (decodedTarget == null && decodedTarget2 == null)
+            if (decodedAnsi == null && decodedUtf8 == null)
                 this.RavName = "";
             else
-                if (decodedTarget.Length == decodedTarget2.Length)
-                    this.RavName = decodedTarget;
+                if (decodedAnsi.Length == decodedUtf8.Length)
+                    this.RavName = decodedAnsi;
                 else
-                    this.RavName = decodedTarget2;
+                    this.RavName = decodedUtf8;
 
             // Cleaning runs after decoding, so percent-escaped forms of these characters are
             // removed as well, and a name of dots only, such as "..", is emptied so the relative

@@ -138,8 +138,8 @@ namespace ZalveNia
       {
         RssItem rssItem = RssItems[i];
         // Any FileType other than MP3, in any letter case, gets the video suffix.
-        TreeNode tn1 = new TreeNode(rssItem.FileType.ToUpper() == "MP3" ? rssItem.Title : rssItem.Title + VideoStr);
-        tn1.Tag = rssItem;
+        TreeNode tnItem = new TreeNode(rssItem.FileType.ToUpper() == "MP3" ? rssItem.Title : rssItem.Title + VideoStr);
+        tnItem.Tag = rssItem;
         // For Ready or Stopped items the colour comes from the disk: green when the file length
         // equals FileSize, yellow when a file of another size exists, and no colour when there is
         // no file. For example, FileSize 1000 with 400 bytes on disk gives yellow. All other
@@ -151,15 +151,15 @@ namespace ZalveNia
           if (fi.Exists)
           {
             if (fi.Length == rssItem.FileSize)
-              tn1.BackColor = Color.LightGreen;
+              tnItem.BackColor = Color.LightGreen;
             else
-              tn1.BackColor = Color.Yellow;
+              tnItem.BackColor = Color.Yellow;
           }
         }
         else
-          SetNodeStatus(tn1, rssItem.Status);
+          SetNodeStatus(tnItem, rssItem.Status);
 
-        tn.Nodes.Add(tn1);
+        tn.Nodes.Add(tnItem);
       }
     }
     //========================================================================
@@ -279,9 +279,9 @@ namespace ZalveNia
       // Only items of expanded channels exist as nodes, so items in unexpanded channels are never
       // queued here.
       foreach (TreeNode tn in c_Tree.Nodes)
-        foreach (TreeNode tn1 in tn.Nodes)
-          if (tn1.Checked)
-            DownloadShiur(tn, tn1, true);
+        foreach (TreeNode tnItem in tn.Nodes)
+          if (tnItem.Checked)
+            DownloadShiur(tn, tnItem, true);
     }
     //========================================================================
     private void m_DownloadAll_Click(object sender, EventArgs e)
@@ -292,8 +292,8 @@ namespace ZalveNia
         // only DUMMY, whose null Tag would reach DownloadShiur. Bulk queuing passes false so there
         // is no tray notice per item.
         tn.Expand();
-        foreach (TreeNode tn1 in tn.Nodes)
-          DownloadShiur(tn, tn1, false);
+        foreach (TreeNode tnItem in tn.Nodes)
+          DownloadShiur(tn, tnItem, false);
       }
     }
     //========================================================================
@@ -303,16 +303,16 @@ namespace ZalveNia
         if (tn.Checked)
         {
           tn.Expand();
-          foreach (TreeNode tn1 in tn.Nodes)
-            DownloadShiur(tn, tn1, false);
+          foreach (TreeNode tnItem in tn.Nodes)
+            DownloadShiur(tn, tnItem, false);
         }
     }
     //========================================================================
     private void mc_DownloadChannel_Click(object sender, EventArgs e)
     {
       RightClickedNode.Expand();
-      foreach (TreeNode tn1 in RightClickedNode.Nodes)
-        DownloadShiur(RightClickedNode, tn1, false);
+      foreach (TreeNode tnItem in RightClickedNode.Nodes)
+        DownloadShiur(RightClickedNode, tnItem, false);
     }
     //========================================================================
     private void mc_DownloadItem_Click(object sender, EventArgs e)
@@ -324,47 +324,47 @@ namespace ZalveNia
     private void mc_DownloadAllAudio_Click(object sender, EventArgs e)
     {
       RightClickedNode.Expand();
-      foreach (TreeNode tn1 in RightClickedNode.Nodes)
-        if (((RssItem)tn1.Tag).FileType.ToUpper() == "MP3")
-          DownloadShiur(RightClickedNode, tn1, false);
+      foreach (TreeNode tnItem in RightClickedNode.Nodes)
+        if (((RssItem)tnItem.Tag).FileType.ToUpper() == "MP3")
+          DownloadShiur(RightClickedNode, tnItem, false);
     }
     //========================================================================
     private void mc_DownloadAllVideo_Click(object sender, EventArgs e)
     {
       RightClickedNode.Expand();
-      foreach (TreeNode tn1 in RightClickedNode.Nodes)
-        if (((RssItem)tn1.Tag).FileType.ToUpper() != "MP3")
-          DownloadShiur(RightClickedNode, tn1, false);
+      foreach (TreeNode tnItem in RightClickedNode.Nodes)
+        if (((RssItem)tnItem.Tag).FileType.ToUpper() != "MP3")
+          DownloadShiur(RightClickedNode, tnItem, false);
     }
     //========================================================================
-    private void DownloadShiur(TreeNode tn, TreeNode tn1, bool Notify)
+    private void DownloadShiur(TreeNode tn, TreeNode tnItem, bool Notify)
     {
       // Green means the file is complete on disk or finished, so it is never queued again.
-      if (tn1.BackColor == Color.LightGreen)
+      if (tnItem.BackColor == Color.LightGreen)
         return;
 
       RssChannel rssChannel = (RssChannel)tn.Tag;
-      RssItem rssItem = (RssItem)tn1.Tag;
+      RssItem rssItem = (RssItem)tnItem.Tag;
       SendShiurToCart(rssChannel, rssItem, Notify);
-      tn1.Checked = false;
+      tnItem.Checked = false;
       // Yellow is kept so a partial or running download still shows as such. Otherwise light blue
       // marks the item as queued until StateChangeNotification recolours it.
-      if (tn1.BackColor != Color.Yellow && tn1.BackColor != Color.LightGreen)
-        tn1.BackColor = Color.LightBlue;
+      if (tnItem.BackColor != Color.Yellow && tnItem.BackColor != Color.LightGreen)
+        tnItem.BackColor = Color.LightBlue;
     }
     //========================================================================
     private void SendShiurToCart(RssChannel rssChannel, RssItem rssItem, bool Notify)
     {
       // FileSize is passed as text, and the channel title goes in the slot after the file name.
       // AutoStart asks the main form to begin the download at once.
-      FileDetails FileDetails = new FileDetails(rssItem.ItemUrl.AbsoluteUri,
+      FileDetails fd = new FileDetails(rssItem.ItemUrl.AbsoluteUri,
         rssItem.FileName, rssChannel.Title, rssItem.FileSize.ToString(), rssItem.FileType);
-      FileDetails.AutoStart = true;
-      FileDetails.NotifyOnSysTray = Notify;
+      fd.AutoStart = true;
+      fd.NotifyOnSysTray = Notify;
       InInvoke = true;
       // Invoke runs AddListItemDel on the main form's thread and waits for it to return, which is
       // why InInvoke can be reset straight afterwards.
-      Program.MyMain.Invoke(Program.MyMain.AddListItemDel, FileDetails);
+      Program.MyMain.Invoke(Program.MyMain.AddListItemDel, fd);
       InInvoke = false;
     }
     //========================================================================

@@ -70,19 +70,19 @@ namespace ZalveNia
 			// and 16 are replaced below.
 			int tens = iDay / 10;
 			int unit = iDay - tens * 10;
-			char moth_tens = tens > 0 ? HEBREW_TENS[tens - 1] : ' ';
-			char moth_unit = (char)((unit > 0)? ('א' + (unit - 1)):' ');
-			string moth = "";
+			char monthDay_tens = tens > 0 ? HEBREW_TENS[tens - 1] : ' ';
+			char monthDay_unit = (char)((unit > 0)? ('א' + (unit - 1)):' ');
+			string monthDay = "";
 
 			if (tens > 0)
-				moth += moth_tens.ToString();
+				monthDay += monthDay_tens.ToString();
 			if (unit > 0)
-				moth += moth_unit.ToString();
+				monthDay += monthDay_unit.ToString();
 			if (iDay == 15)
-				moth = "טו";
+				monthDay = "טו";
 			if (iDay == 16)
-				moth = "טז";
-			moth += "'";
+				monthDay = "טז";
+			monthDay += "'";
 
 			// Only years 5700–5799 fit: a tens value of 10 or more would overrun HEBREW_TENS. For
 			// example, 5784 gives tens 8 ('פ') and unit 4 ('ד'), which yields תשפ"ד.
@@ -108,7 +108,7 @@ namespace ZalveNia
 					year = "תשט\"ז";
 			}
 			
-			return moth + " " + HEBREW_MONTHS[iMonth - 1] + ", " + year;
+			return monthDay + " " + HEBREW_MONTHS[iMonth - 1] + ", " + year;
 		}
 
 		public static string RemoveFolderPrefix(string FolderName)
