@@ -357,7 +357,7 @@ namespace ZalveNia
                 Source.Position = HeadLength;
                 while (Source.Position < Source.Length)
                 {
-                    string FileName = TargetFolder + "\\" + OutFileName; ;
+                    string FileName = TargetFolder + "\\" + OutFileName;
                     Target = File.Create(FileName);
                     Target.Write(mp3h, 0, HeadLength);
                     BytesRead = 1;

@@ -109,8 +109,7 @@ namespace ZalveNia
                 // when shown right-to-left. Sizes are whole megabytes by integer division:
                 // 5,368,709,120 free bytes gives 5120, printed with group separators as 5,120MB.
                 // The newline puts the sizes on a second line.
-                string RetVal = DeviceDescription + '\u200E' + " " + LocationName + '\n' + (FreeSpace / 1024 / 1024).ToString("N0") + "MB" + " / " + (TotalSpace / 1024 / 1024).ToString("N0") + "MB";
-                return RetVal;
+                return DeviceDescription + '\u200E' + " " + LocationName + '\n' + (FreeSpace / 1024 / 1024).ToString("N0") + "MB" + " / " + (TotalSpace / 1024 / 1024).ToString("N0") + "MB";
             }
         }
 
@@ -122,8 +121,7 @@ namespace ZalveNia
                 LocationName = LocationName.Replace("Internal Memory", StringTranslator.TranslateString("Internal Memory", true));
                 // Same text as DeviceLabelText but on one line, with a second left-to-right mark
                 // before the sizes.
-                string RetVal = DeviceDescription + '\u200E' + " " + LocationName + ' ' + '\u200E' + ' ' + (FreeSpace / 1024 / 1024).ToString("N0") + "MB" + " / " + (TotalSpace / 1024 / 1024).ToString("N0") + "MB";
-                return RetVal;
+                return DeviceDescription + '\u200E' + " " + LocationName + ' ' + '\u200E' + ' ' + (FreeSpace / 1024 / 1024).ToString("N0") + "MB" + " / " + (TotalSpace / 1024 / 1024).ToString("N0") + "MB";
             }
         }
 
@@ -168,7 +166,7 @@ namespace ZalveNia
             List<string> Dirs = new List<string>();
           // Starts the native cursor for this folder, so each GetNextDeviceFolderContent call
           // below returns one child until EndOfSearch.
-          int ResultCount = EnumerateDeviceFolderContent(DeviceInfo.DeviceID,FolderID);
+          EnumerateDeviceFolderContent(DeviceInfo.DeviceID,FolderID);
             // Seeded with any value other than EndOfSearch only so that the loop runs at least
             // once.
             ContentTypeValues ContentType = ContentTypeValues.Mp3File;
@@ -583,7 +581,7 @@ namespace ZalveNia
             Dictionary<string, TreeNode> Dirs = new Dictionary<string, TreeNode>();
            
             // Enumerate the content of the directory without filter
-            int ResultCount = EnumerateDeviceFolderContent(DeviceInfo.DeviceID, FolderID);
+            EnumerateDeviceFolderContent(DeviceInfo.DeviceID, FolderID);
 
             ContentTypeValues ContentType = ContentTypeValues.Mp3File;
 

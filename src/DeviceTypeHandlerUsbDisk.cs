@@ -148,14 +148,11 @@ namespace ZalveNia
                 char[] splitter = { ',' };
                 string[] ArrayMatch = null;
                 var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_LogicalDiskToPartition");
-                int i = 0;
                 string driveLetter, DiskNum;
                 using (searcher)
                 using (ManagementObjectCollection Partitions = searcher.Get())
                 foreach (ManagementObject queryObj in Partitions)
                 {
-                    i++;
-
                     if (queryObj["Dependent"] != null && queryObj["Antecedent"] != null)
                     {
                         ArrayMatch = null;

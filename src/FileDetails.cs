@@ -99,9 +99,9 @@ namespace ZalveNia
                 if (ParentFolder != null)
                 {
                     if (ParentFolder.FolderOrder != 0)
-                        return (ushort)((ushort)this.FileOrderWithinFolder + (ushort)(ParentFolder.FolderOrder * 1000));
+                        return (ushort)(this.FileOrderWithinFolder + (ushort)(ParentFolder.FolderOrder * 1000));
                     else
-                        return (ushort)((ushort)this.FileOrderWithinFolder + (ushort)(ParentFolder.Name.GetHashCode()));
+                        return (ushort)(this.FileOrderWithinFolder + (ushort)(ParentFolder.Name.GetHashCode()));
                 }
                 return 0;
             }

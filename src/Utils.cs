@@ -212,8 +212,7 @@ namespace ZalveNia
 					UTF8Bytes[i] = (byte)(UTF8Bytes[i] - 16);
 				}
 			}
-			byte[] result = Encoding.Convert(Encoding.UTF8, Encoding.UTF8, UTF8Bytes);
-			return Encoding.UTF8.GetString(result);
+			return Encoding.UTF8.GetString(UTF8Bytes);
 		}
 
         public static string GetStatusDescription(DownloadStatus status)
