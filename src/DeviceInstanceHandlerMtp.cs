@@ -562,9 +562,9 @@ namespace ZalveNia
             {
                 NodesDictionary.Add(TotalNodesLines++, tn);
 
-                // Nodes whose ImageIndex is 1 are not descended into. Folder nodes keep the
-                // TreeNode default of -1, so their contents are numbered.
-                if (tn.ImageIndex != 1)
+                // Mp3 file nodes are not descended into. Folder nodes keep the TreeNode default
+                // ImageIndex of -1, so their contents are numbered.
+                if (tn.ImageIndex != (int)ContentTypeValues.Mp3File)
                 {
                     FillNodesDictionary(tn, ref NodesDictionary, ref TotalNodesLines);
                 }
