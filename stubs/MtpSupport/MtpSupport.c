@@ -50,6 +50,7 @@ static int OnlyFolders(const struct dirent *Entry)
 static int ListFolders(const char *Folder, struct dirent ***List)
 {
     struct dirent **All;
+    *List = NULL;
     int Count = scandir(Folder, &All, OnlyFolders, alphasort), Kept = 0;
     if (Count < 0)
         return 0;
