@@ -129,8 +129,8 @@ namespace ZalveNia
                 this.status = value;
 
                 // Invoke runs NotifyStatusDel on the form's UI thread and blocks until it returns;
-                // the call is skipped while the form's InInvoke flag is set.
-                if (Program.MyMain.rssManagerForm != null && Program.MyMain.NotifyStatusDel != null && !Program.MyMain.rssManagerForm.InInvoke)
+                // a call on the form's own thread is skipped while its InInvoke flag is set.
+                if (Program.MyMain.rssManagerForm != null && Program.MyMain.NotifyStatusDel != null && (!Program.MyMain.rssManagerForm.InInvoke || Program.MyMain.rssManagerForm.InvokeRequired))
                 {
                     Program.MyMain.rssManagerForm.Invoke(Program.MyMain.NotifyStatusDel, new object[] { this });
                 }
